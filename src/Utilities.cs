@@ -1,5 +1,4 @@
 using System;
-using Infragistics.Shared;
 
 namespace Infragistics.Win.CalcEngine
 {
@@ -26,6 +25,7 @@ namespace Infragistics.Win.CalcEngine
 		[System.Diagnostics.Conditional("__UNDEFINED_DEBUG")]
 		public static void DebugFail(string message)
 		{
+			System.Diagnostics.Debug.Fail( message );
 		}
 
 		#endregion // DebugFail
