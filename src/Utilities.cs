@@ -30,7 +30,7 @@ namespace Infragistics.Win.CalcEngine
 
 		#endregion // DebugFail
 
-		#region BitFieldScaffolding
+		#region GetBits
 
 		/// <summary>
 		/// Returns the inclusive bit range firstBitIndex..lastBitIndex shifted down to bit 0. For
@@ -53,7 +53,7 @@ namespace Infragistics.Win.CalcEngine
 			return res & mask;
 		}
 
-		#endregion // BitFieldScaffolding
+		#endregion // GetBits
 
 		#region RegOptionsCompiled
 
