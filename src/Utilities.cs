@@ -55,7 +55,7 @@ namespace Infragistics.Win.CalcEngine
 
 		#endregion // GetBits
 
-		#region RegOptionsCompiled
+		#region RegexOptionsCompiled
 
 		internal static System.Text.RegularExpressions.RegexOptions RegexOptionsCompiled
 		{
@@ -67,7 +67,7 @@ namespace Infragistics.Win.CalcEngine
 			}
 		}
 
-		#endregion // RegOptionsCompiled
+		#endregion // RegexOptionsCompiled
 
 		#region MathMethods
 
