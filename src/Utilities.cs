@@ -117,7 +117,7 @@ namespace Infragistics.Win.CalcEngine
 
 		#endregion // IsEnum
 
-		#region StringCompareInvariantCulture
+		#region StringCompareInvariantCultureIgnoreCase
 
 		public static System.StringComparison StringComparisonInvariantCultureIgnoreCase
 		{
@@ -137,7 +137,7 @@ namespace Infragistics.Win.CalcEngine
 			}
 		}
 
-		#endregion // StringCompareInvariantCulture
+		#endregion // StringCompareInvariantCultureIgnoreCase
 
 		#region StringCompareInvariantCulture
 
